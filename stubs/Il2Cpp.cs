@@ -1,6 +1,5 @@
-// Stand-in for Il2CppInterop.Runtime with the game's native IL2CPP runtime behind it, and for the
-// interop mscorlib's Object. The runtime holds only the native classes of UIEffect.dll that this
-// library wraps; their static fields and arrays live in unmanaged memory.
+// Stand-in for Il2CppInterop.Runtime, the game's IL2CPP runtime with the native classes of UIEffect.dll
+// that this library wraps, and the interop mscorlib's Object; native data lives in unmanaged memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +24,7 @@ namespace Il2CppInterop.Runtime
 			new("UIEffect.dll//Packer", [100663297, 100663298, 100663299, 100663300], []),
 		];
 
-		// A field handle points at the field's size, then whether it holds a reference, then its storage.
+		// A field handle points at its size, its reference flag, then its storage.
 		private static nint Field(int size, bool reference)
 		{
 			var field = (int*)NativeMemory.AllocZeroed((nuint)(8 + size));
@@ -53,7 +52,7 @@ namespace Il2CppInterop.Runtime
 		public static void il2cpp_field_static_get_value(nint field, void* value) =>
 			Buffer.MemoryCopy((int*)field + 2, value, *(int*)field, *(int*)field);
 
-		// A reference field takes the object pointer itself, a value field the bytes that value points at.
+		// A reference field takes the object pointer itself, a value field the bytes it points at.
 		public static void il2cpp_field_static_set_value(nint field, void* value) =>
 			Buffer.MemoryCopy(((int*)field)[1] == 1 ? &value : value, (int*)field + 2, *(int*)field, *(int*)field);
 
@@ -64,7 +63,7 @@ namespace Il2CppInterop.Runtime
 	{
 		public static nint NativeClassPtr;
 
-		// Runs T's static constructor first, which sets the pointer of a wrapper.
+		// Runs T's static constructor, which sets the pointer.
 		static Il2CppClassPointerStore() => RuntimeHelpers.RunClassConstructor(typeof(T).TypeHandle);
 	}
 }

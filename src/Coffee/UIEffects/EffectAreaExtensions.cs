@@ -23,6 +23,14 @@ namespace Coffee.UIEffects
         private static readonly IntPtr NativeMethodInfoPtr_GetPositionFactor_Public_Static_Void_EffectArea_Int32_Rect_Vector2_Boolean_Boolean_byref_Single_byref_Single_0;
         private static readonly IntPtr NativeMethodInfoPtr_GetNormalizedFactor_Public_Static_Void_EffectArea_Int32_Matrix2x3_Vector2_Boolean_byref_Vector2_0;
 
+        static EffectAreaExtensions()
+        {
+            IntPtr nativeClassPtr = Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("UIEffect.dll", "Coffee.UIEffects", "EffectAreaExtensions");
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_class_init(nativeClassPtr);
+            NativeFieldInfoPtr_rectForCharacter = Il2CppInterop.Runtime.IL2CPP.GetIl2CppField(nativeClassPtr, "rectForCharacter");
+            NativeFieldInfoPtr_splitedCharacterPosition = Il2CppInterop.Runtime.IL2CPP.GetIl2CppField(nativeClassPtr, "splitedCharacterPosition");
+        }
+
         public static unsafe Rect rectForCharacter
         {
             get
