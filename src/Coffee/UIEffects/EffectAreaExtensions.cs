@@ -25,10 +25,10 @@ namespace Coffee.UIEffects
 
         static EffectAreaExtensions()
         {
-            IntPtr nativeClassPtr = Il2CppInterop.Runtime.IL2CPP.GetIl2CppClass("UIEffect.dll", "Coffee.UIEffects", "EffectAreaExtensions");
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_class_init(nativeClassPtr);
-            NativeFieldInfoPtr_rectForCharacter = Il2CppInterop.Runtime.IL2CPP.GetIl2CppField(nativeClassPtr, "rectForCharacter");
-            NativeFieldInfoPtr_splitedCharacterPosition = Il2CppInterop.Runtime.IL2CPP.GetIl2CppField(nativeClassPtr, "splitedCharacterPosition");
+            IntPtr nativeClassPtr = IL2CPP.GetIl2CppClass("UIEffect.dll", "Coffee.UIEffects", "EffectAreaExtensions");
+            IL2CPP.il2cpp_runtime_class_init(nativeClassPtr);
+            NativeFieldInfoPtr_rectForCharacter = IL2CPP.GetIl2CppField(nativeClassPtr, "rectForCharacter");
+            NativeFieldInfoPtr_splitedCharacterPosition = IL2CPP.GetIl2CppField(nativeClassPtr, "splitedCharacterPosition");
         }
 
         public static unsafe Rect rectForCharacter
@@ -38,7 +38,7 @@ namespace Coffee.UIEffects
                 Rect value;
                 // The native rectangle is copied by value into this local, so later changes to the
                 // native field do not reach the returned Rect.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_rectForCharacter, (void*)&value);
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_rectForCharacter, &value);
                 return value;
             }
         }
@@ -48,16 +48,16 @@ namespace Coffee.UIEffects
             get
             {
                 IntPtr objectPointer;
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_splitedCharacterPosition, (void*)&objectPointer);
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_splitedCharacterPosition, &objectPointer);
                 // A zero pointer means the native field holds no array, so null is returned rather
                 // than a wrapper.
-                return objectPointer == IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Il2CppStructArray<Vector2>>(objectPointer);
+                return objectPointer == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<Vector2>>(objectPointer);
             }
             set
             {
                 // Stores the native pointer of the given array, so native code and this wrapper
                 // share one array.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_splitedCharacterPosition, (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_splitedCharacterPosition, (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }
