@@ -68,11 +68,6 @@ namespace Il2CppInterop.Runtime
 	}
 }
 
-namespace Il2CppInterop.Runtime.Attributes
-{
-	public sealed class HideFromIl2CppAttribute : Attribute;
-}
-
 namespace Il2CppInterop.Runtime.InteropTypes
 {
 	public class Il2CppObjectBase(nint pointer)
